@@ -1,0 +1,8 @@
+namespace CookGame.Scripts.Cook
+{
+    public enum CookEntityType
+    {
+        None,
+        Item
+    }
+}

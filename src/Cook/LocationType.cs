@@ -1,0 +1,6 @@
+namespace CookGame.Scripts.Cook
+{
+    public enum LocationType
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using CookGame.Scripts.Cook;
+using UnityEngine;
+using Xunit;
+
+namespace CookGame.Tests
+{
+    public class RecipeDefTests
+    {
+        private static CookDef Make(string name)
+        {
+            var def = ScriptableObject.CreateInstance<CookDef>();
+            def.name = name;
+            return def;
+        }
+
+        [Fact]
+        public void RowKeepsColumnOrder()
+        {
+            var recipe = ScriptableObject.CreateInstance<RecipeDef>();
+            recipe.Station = Make("Stove");
+            recipe.Ingredients = new[] { Make("Tomato"), Make("Onion") };
+            recipe.Cycles = 3;
+            recipe.Manual = true;
+            recipe.Result = Make("Soup");
+            recipe.Counts = new[] { 2, 4 };
+            Assert.Equal("3\tTrue\tFalse\tSoup\t2\tStove\tTomato\tOnion\t2\t4\t", recipe.ToTabDelimited());
+
+            recipe.Counts = null;
+            Assert.Equal("3\tTrue\tFalse\tSoup\t2\tStove\tTomato\tOnion\t", recipe.ToTabDelimited());
+
+            recipe.Ingredients = null;
+            Assert.Throws<NullReferenceException>(() => recipe.ToTabDelimited());
+        }
+
+        [Fact]
+        public void CountForDefaultsToOne()
+        {
+            var recipe = ScriptableObject.CreateInstance<RecipeDef>();
+            Assert.Equal(1, recipe.CountFor(0));
+            recipe.Counts = new[] { 3 };
+            Assert.Equal(3, recipe.CountFor(0));
+            Assert.Equal(1, recipe.CountFor(1));
+        }
+    }
+}
