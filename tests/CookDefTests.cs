@@ -7,7 +7,7 @@ namespace CookGame.Tests
 {
     public class CookDefTests
     {
-        private static CookDef Make(string name, SpecialCookDefType type = SpecialCookDefType.None)
+        internal static CookDef Make(string name, SpecialCookDefType type = SpecialCookDefType.None)
         {
             var def = ScriptableObject.CreateInstance<CookDef>();
             def.name = name;

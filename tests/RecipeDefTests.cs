@@ -7,22 +7,15 @@ namespace CookGame.Tests
 {
     public class RecipeDefTests
     {
-        private static CookDef Make(string name)
-        {
-            var def = ScriptableObject.CreateInstance<CookDef>();
-            def.name = name;
-            return def;
-        }
-
         [Fact]
         public void RowKeepsColumnOrder()
         {
             var recipe = ScriptableObject.CreateInstance<RecipeDef>();
-            recipe.Station = Make("Stove");
-            recipe.Ingredients = new[] { Make("Tomato"), Make("Onion") };
+            recipe.Station = CookDefTests.Make("Stove");
+            recipe.Ingredients = new[] { CookDefTests.Make("Tomato"), CookDefTests.Make("Onion") };
             recipe.Cycles = 3;
             recipe.Manual = true;
-            recipe.Result = Make("Soup");
+            recipe.Result = CookDefTests.Make("Soup");
             recipe.Counts = new[] { 2, 4 };
             Assert.Equal("3\tTrue\tFalse\tSoup\t2\tStove\tTomato\tOnion\t2\t4\t", recipe.ToTabDelimited());
 

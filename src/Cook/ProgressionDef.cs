@@ -2,10 +2,7 @@ using UnityEngine;
 
 namespace CookGame.Scripts.Cook
 {
-    /// <summary>
-    /// Shares its menu entry and default file name with LevelDef.
-    /// </summary>
-    [CreateAssetMenu(fileName = "LevelDef", menuName = "Level Def", order = 1)]
+    [CreateAssetMenu(fileName = "ProgressionDef", menuName = "Progression Def", order = 1)]
     public class ProgressionDef : ScriptableObject
     {
         public string LevelsPath;
