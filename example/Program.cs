@@ -83,7 +83,7 @@ namespace CookGame.Example
             {
                 Call(behaviour, "Start");
             }
-            Console.WriteLine($"target frame rate {Application.targetFrameRate}, vsync {QualitySettings.vSyncCount}, window {Screen.width}x{Screen.height}");
+            Console.WriteLine($"target frame rate {Application.targetFrameRate}, vsync {QualitySettings.vSyncCount}, window {Screen.width}x{Screen.height}, full screen {Screen.fullScreen}");
 
             var rect = panel.GetComponent<RectTransform>();
             for( var frame = 1; frame <= 3; frame++ )
